@@ -28,8 +28,8 @@ public class Level_Loading : MonoBehaviour {
 	public GameObject[] Panels;
 	public GameObject[] Objects;
 	/// <summary>
-	/// levelcheck is only ever cleared here, never set true. Levels 2, 9, 3, 4 and 5 need it true
-	/// to take the win branch, so some other script must set it.
+	/// levelcheck is set true once the kill count reaches the level's target and cleared below it.
+	/// Levels 2, 9, 3, 4 and 5 need it true to take the win branch.
 	/// </summary>
 	public static  bool levelcheck;
 	public static bool complete;
@@ -360,6 +360,7 @@ public class Level_Loading : MonoBehaviour {
 		{
 			levelcheck = false;
 		}
+		else { levelcheck = true; }
 
 		if (count == 15 && levelcheck == true && comp)
 		{
@@ -418,6 +419,7 @@ public class Level_Loading : MonoBehaviour {
 		{
 			levelcheck = false;
 		}
+		else { levelcheck = true; }
 
 		// With time still at its 2500 sentinel, the 8th kill spawns two bosses once. The level is
 		// won at exactly 10 kills.
@@ -487,6 +489,7 @@ public class Level_Loading : MonoBehaviour {
 		{
 			levelcheck = false;
 		}
+		else { levelcheck = true; }
 
 		// From level 3 on, the win uses >= so overshooting kills still counts as a win.
 		if (count >= 8 && levelcheck == true && comp)
@@ -558,6 +561,7 @@ public class Level_Loading : MonoBehaviour {
 		{
 			levelcheck = false;
 		}
+		else { levelcheck = true; }
 
 		if (count >= 15 && levelcheck == true && comp)
 		{
@@ -618,6 +622,7 @@ public class Level_Loading : MonoBehaviour {
 		{
 			levelcheck = false;
 		}
+		else { levelcheck = true; }
 
 		// Rotation.check is set every frame once 24 kills are reached, even if the level is not
 		// yet won.

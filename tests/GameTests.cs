@@ -103,6 +103,23 @@ public class GameTests
 		Assert.Equal (0, Time.timeScale);
 	}
 
+	// Levels 2, 9, 3, 4 and 5 each take the win branch only once levelcheck is set at their kill target.
+	[Theory]
+	[InlineData (2, 15)]
+	[InlineData (9, 10)]
+	[InlineData (3, 8)]
+	[InlineData (4, 15)]
+	[InlineData (5, 24)]
+	public void LevelIsWonAtItsKillTargetAndNotOneKillBefore (int level, int target)
+	{
+		Launch ("menu 0 level " + level + " kill " + (target - 1));
+		Assert.False (Level.Panels[0].activeSelf);
+		Assert.Equal (0, PlayerPrefs.GetInt ("Level" + level));
+		Engine.Main (new [] { "kill", "1" });
+		Assert.True (Level.Panels[0].activeSelf);
+		Assert.Equal (level, PlayerPrefs.GetInt ("Level" + level));
+	}
+
 	[Theory]
 	[InlineData ("level 1 hit 100", true)]
 	[InlineData ("level 1 wait 181", true)]
