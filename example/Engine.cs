@@ -27,10 +27,12 @@ public static class Engine
 				Console.WriteLine ("level selection shown: " + Find<LevelPAnel> ().LevelSelection.activeSelf);
 				continue;
 			}
+			// The menu's ad buttons are AdsScript's public methods.
 			MethodInfo button = typeof (AdsScript).GetMethod (word, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-			if (act == "ad" && button != null && Find<AdsScript> () != null)
+			AdsScript ads = Find<AdsScript> ();
+			if (act == "ad" && button != null && ads != null)
 			{
-				button.Invoke (Find<AdsScript> (), null);
+				button.Invoke (ads, null);
 				continue;
 			}
 			if (act == "level" && number)
