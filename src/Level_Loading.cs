@@ -42,14 +42,12 @@ public class Level_Loading : MonoBehaviour {
 	public int time;
 	public int co;
 	public int banda;
-	private string TiMe = string.Empty;
 	/// <summary>
 	/// Countdown in seconds, replaced per level in Start(). Level 1 is 180, levels 2, 7 and 9 are
 	/// 240, level 3 is 360, levels 4 and 8 are 420, level 5 is 480 and level 6 is 120.
 	/// </summary>
 	private float timeLeft = 240f;
 	public Text Time_Text, Head_Shots_Text;
-	private string Temp;
 	private int MINUTES, SECONDS;
 
 	/// <summary>
@@ -269,10 +267,8 @@ public class Level_Loading : MonoBehaviour {
 		// zero, FloorToInt gives negative values, but the lose check ends the level at that point.
 		MINUTES = Mathf.FloorToInt (timeLeft / 60);
 		SECONDS = Mathf.FloorToInt (timeLeft - MINUTES * 60);
-		TiMe = string.Format ("T i me : {0:00}:{1:00}", MINUTES, SECONDS);
-		Time_Text.text = TiMe;
-		Temp = count.ToString ();
-		Head_Shots_Text.text = "K i l l s : " + Temp;
+		Time_Text.text = string.Format ("T i me : {0:00}:{1:00}", MINUTES, SECONDS);
+		Head_Shots_Text.text = "K i l l s : " + count.ToString ();
 		// Exactly one of these runs per frame, chosen by Menu.Level_No. Level 9 maps to Level2a.
 		if (Menu.Level_No == 1) {Level1();}
 		if (Menu.Level_No == 2) { Level2 (); }
