@@ -247,7 +247,7 @@ public class Level_Loading : MonoBehaviour {
 				Instantiate (enemies, Level1EnemyPositions [i].transform.position, Level1EnemyPositions [i].transform.rotation);
 			}
 
-			// Levels 8 adds 4 more enemies from indices 16 to 19, so the array needs 20 entries
+			// Level 8 adds 4 more enemies from indices 16 to 19, so the array needs 20 entries
 			// for this level.
 			for(i=16;i<20;i++)
 			{
