@@ -54,7 +54,7 @@ public class Level_Loading : MonoBehaviour {
 	/// Player height taken before the spawn move. Levels 6 to 8 count the player dropping below it
 	/// as a loss.
 	/// </summary>
-	private float pos;
+	private float startHeight;
 
 	public static bool AdOnce = false;
 
@@ -72,9 +72,9 @@ public class Level_Loading : MonoBehaviour {
 		count = 0;
 		banda = 0;
 		GamePlay.GetComponent<AudioSource> ().Play();
-		// Read before the player is moved to its spawn point, so pos is the scene's starting
+		// Read before the player is moved to its spawn point, so startHeight is the scene's starting
 		// height and not the spawn height.
-		pos = player.transform.position.y;
+		startHeight = player.transform.position.y;
 
 		if (Menu.Level_No == 1)
 		{
@@ -736,7 +736,7 @@ public class Level_Loading : MonoBehaviour {
 			Time.timeScale = 0;;
 		}
 
-		if (PlayerHealth.currentHealth <= 0 || timeLeft <= 0 || player.transform.position.y < pos)
+		if (PlayerHealth.currentHealth <= 0 || timeLeft <= 0 || player.transform.position.y < startHeight)
 		{
 			if (fail)
 			{
@@ -797,7 +797,7 @@ public class Level_Loading : MonoBehaviour {
 			Time.timeScale = 0;;
 		}
 
-		if (PlayerHealth.currentHealth <= 0 || timeLeft <= 0 || player.transform.position.y < pos)
+		if (PlayerHealth.currentHealth <= 0 || timeLeft <= 0 || player.transform.position.y < startHeight)
 		{
 			if (fail)
 			{
@@ -859,7 +859,7 @@ public class Level_Loading : MonoBehaviour {
 			Time.timeScale = 0;;
 		}
 
-		if (PlayerHealth.currentHealth <= 0 || timeLeft <= 0 || player.transform.position.y < pos)
+		if (PlayerHealth.currentHealth <= 0 || timeLeft <= 0 || player.transform.position.y < startHeight)
 		{
 			if (fail)
 			{
